@@ -88,9 +88,11 @@ namespace CheckEDF
 
                 //データレコードの読み込み
                 reader.BaseStream.Seek(nHeaderSize, SeekOrigin.Begin);
+                //解析中の画面を表示する(レコード数が-1の場合は0)
                 ProgressForm progressForm = new ProgressForm();
                 progressForm.progressBar1.Maximum = (int)Math.Max(nRecordCount, 0);
                 progressForm.Show();
+                //表示を描画する
                 Application.DoEvents();
                 try
                 {

@@ -142,7 +142,7 @@ namespace CheckEDF
         public bool GetStartTime(ref DateTime startTime)
         {
             DateTime dtRead;
-            if (msStartDate == null || !DateTime.TryParseExact(msStartDate + " " + msStartTime, "dd.MM.yy HH.mm.ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtRead))
+            if (!DateTime.TryParseExact(msStartDate + " " + msStartTime, "dd.MM.yy HH.mm.ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtRead))
             {
                 return false;
             }

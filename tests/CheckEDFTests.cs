@@ -26,10 +26,10 @@ namespace CheckEDF.Tests
         }
 
         /// <summary>
-        /// 信号2つ(1レコードに4と2サンプル)のEDFファイルを書く。先頭の信号の最初のzero個の値が0
+        /// 信号2つ(1レコードに4と2サンプル)、37レコードのEDFファイルを書く。先頭の信号の最初のzero個の値が0
         /// </summary>
         string WriteEdf(string name, string version = "0", string recordInformation = "ABC12345", string startDate = "01.02.24",
-            string reserved = "", string recordCount = "37", int records = 37, int zero = 10, int cut = 0)
+            string reserved = "", string recordCount = "37", int zero = 10, int cut = 0)
         {
             StringBuilder header = new StringBuilder();
             header.Append(version.PadRight(8)).Append("X".PadRight(80)).Append(recordInformation.PadRight(80));
@@ -39,7 +39,7 @@ namespace CheckEDF.Tests
 
             MemoryStream data = new MemoryStream();
             data.Write(Encoding.ASCII.GetBytes(header.ToString()), 0, header.Length);
-            for (int i = 0; i < records * 6; i++)
+            for (int i = 0; i < 37 * 6; i++)
             {
                 bool isZero = i % 6 < 4 && zero-- > 0;
                 data.WriteByte(isZero ? (byte)0 : (byte)1);

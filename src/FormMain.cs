@@ -268,14 +268,14 @@ namespace CheckEDF
                     {
                         //EDFファイルではなかった場合
 
-                        MessageBox.Show(this, MESSAGE_NOFILE_START, MESSAGE_WARNING, MessageBoxButtons.OK);
+                        MessageBox.Show(this, MESSAGE_NO_EDF_FILE, MESSAGE_WARNING, MessageBoxButtons.OK);
                     }
                 }
                 else
                 {
                     //ファイルが存在しなかった時
 
-                    MessageBox.Show(this, MESSAGE_NOFILE_START, MESSAGE_WARNING, MessageBoxButtons.OK);
+                    MessageBox.Show(this, MESSAGE_NOFILE_INPUT, MESSAGE_WARNING, MessageBoxButtons.OK);
                 }
             }
             else

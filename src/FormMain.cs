@@ -230,7 +230,7 @@ namespace CheckEDF
                                     //すべて正常な場合
                                     PanelTextSuccessData(tsEndTime, dtStartTime, edfFile);
                                     break;
-                                case 1:
+                                case WARNINGFLG:
                                     //EDFファイルだがディファレンシャルフォーマットの場合
                                     PanelTextSuccessData(tsEndTime, dtStartTime, edfFile);
                                     // For the sub-format case the missing time is replaced with

@@ -362,7 +362,6 @@ namespace CheckEDF
         /// <param name="EdfFile">EDFファイルのデータを示したCEdfファイルのオブジェクト</param>
         private void PanelTextSuccessData(TimeSpan EndTime, DateTime StartTime, CEdfFile EdfFile)
         {
-            EdfCheck edfCheck = new EdfCheck();
             // Missing-data seconds derived from GetnZero, then split into units by
             // GetZeroTimeSpan.
             double zeroTime = 0;

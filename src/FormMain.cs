@@ -295,16 +295,15 @@ namespace CheckEDF
 
             TimeSpan ts = new TimeSpan();
 
-            double getTime = zeroTime ;
             // Splits seconds into parts. For example, 90061.5 gives 1 day, 1 hour, 1 minute, 1
             // second and 500 ms.
-            int day = (int)(getTime / (24 * 60 * 60));
-            int hour = (int)(getTime % (24 * 60 * 60) / (60 * 60));
-            int min = (int)(getTime % (60 * 60) / 60);
-            int sec = (int)(getTime % 60);
+            int day = (int)(zeroTime / (24 * 60 * 60));
+            int hour = (int)(zeroTime % (24 * 60 * 60) / (60 * 60));
+            int min = (int)(zeroTime % (60 * 60) / 60);
+            int sec = (int)(zeroTime % 60);
             // Milliseconds are the fraction left after removing the whole units, truncated toward
             // zero.
-            int mSec = (int)((1 * getTime - day * 24 * 60 * 60 - hour * 60 * 60 - min * 60 - sec) * 1000);
+            int mSec = (int)((zeroTime - day * 24 * 60 * 60 - hour * 60 * 60 - min * 60 - sec) * 1000);
             // If the TimeSpan constructor rejects the parts, the missing time is shown as zero
             // rather than raising an error.
             try 
